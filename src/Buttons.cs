@@ -24,9 +24,6 @@ public class Buttons : MonoBehaviour
 	{
 		 turbo = 0;
 		 turbo_fill = 1;
-        // Every Buttons instance starts a boost here, and each one hides its own Image when it
-        // does.
-        Button_Turbo_Start();
 	}
 
 	public void Button_Accelerate_Start () {
