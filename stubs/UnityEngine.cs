@@ -34,7 +34,7 @@ namespace UnityEngine
 	{
 		static List<GameObject> scene = new();
 		static Dictionary<IEnumerator, float> waiting = new();
-		public string name;
+		string name;
 		List<Component> components = new();
 
 		public GameObject (string name) { this.name = name; scene.Add(this); AddComponent<RectTransform>(); }
