@@ -105,12 +105,7 @@ public class Buttons : MonoBehaviour
 		}
 	    if (turbo_button)
 	    {
-		    // All three components are overwritten, so only turbo_fill sets the gauge height.
-		    Vector3 scale = transform.position;
-		    scale.x = 1;
-		    scale.y = turbo_fill;
-		    scale.z = 1;
-		    turbo_fill_obj.GetComponent<RectTransform>().localScale = scale;
+		    turbo_fill_obj.GetComponent<RectTransform>().localScale = new Vector3 (1, turbo_fill, 1);
 		    
 		    if (turbo_fill > 1)
 		    {

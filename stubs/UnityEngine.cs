@@ -8,17 +8,16 @@ namespace UnityEngine
 {
 	public enum KeyCode { LeftArrow, RightArrow }
 	public enum SendMessageOptions { DontRequireReceiver }
-	public struct Vector3 { public float x, y, z; }
+	public record struct Vector3 (float x, float y, float z);
 	public record WaitForSeconds (float seconds);
 
 	public class Component
 	{
 		public GameObject gameObject;
-		public Transform transform => GetComponent<Transform>();
 		public T GetComponent<T> () => gameObject.GetComponent<T>();
 	}
 
-	public class Transform : Component { public Vector3 position, localScale; }
+	public class Transform : Component { public Vector3 localScale; }
 	public class RectTransform : Transform { }
 	public class AudioSource : Component { public float volume; }
 	public class MonoBehaviour : Component { public void StartCoroutine (IEnumerator routine) => GameObject.Run(routine); }
